@@ -1,0 +1,13 @@
+using System;
+
+namespace TelnoMex
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            RoleBaseSecurityExample.IsInRoleTest();
+            Console.ReadLine();
+        }
+    }
+}

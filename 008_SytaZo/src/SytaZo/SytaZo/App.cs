@@ -1,0 +1,13 @@
+using System;
+
+namespace SytaZo
+{
+    class App
+    {
+        static void Main(string[] args)
+        {
+            PrikladZamestnanci.VypisXML();
+            System.Console.ReadLine();
+        }
+    }
+}

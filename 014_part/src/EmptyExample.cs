@@ -1,0 +1,6 @@
+namespace ValmeMex17
+{
+    public class EmptyExample
+    {
+    }
+}

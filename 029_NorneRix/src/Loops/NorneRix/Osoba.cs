@@ -1,0 +1,40 @@
+using System;
+
+namespace NorneRix
+{
+    public class Osoba
+    {
+
+        private string jmeno;
+        private string prijmeni;
+        private DateTime datumNarozeni;
+
+        public string Jmeno
+        {
+            get { return jmeno; }
+            set { jmeno = value; }
+        }
+
+        public string Prijmeni
+        {
+            get { return prijmeni; }
+            set { prijmeni = value; }
+        }
+
+        public DateTime DatumNarozeni
+        {
+            get { return datumNarozeni; }
+            set { datumNarozeni = value; }
+        }
+        
+        public override string ToString()
+        {
+            return jmeno + " " + prijmeni;
+        }
+
+        public int VypocistVek()
+        {
+            return (DateTime.Now - datumNarozeni).Days / 365;
+        }
+    }
+}

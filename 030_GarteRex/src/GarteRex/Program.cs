@@ -1,0 +1,13 @@
+using System;
+
+namespace GarteRex
+{
+    class App
+    {
+        static void Main(string[] args)
+        {
+            AtributyPriklad.SpustPriklad();
+            Console.ReadLine();
+        }
+    }
+}

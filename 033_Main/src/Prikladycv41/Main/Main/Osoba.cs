@@ -1,0 +1,33 @@
+namespace ValmeMex41 {
+    using System;
+
+    [Serializable()]
+    public class Osoba {
+        private DateTime datumNarozeni;
+        private string jmeno;
+        private string prijmeni;
+        [NonSerialized()]
+        private int vek;
+        public Osoba(string Jmeno, string Prijmeni, DateTime DatumNarozeni) {
+            jmeno = Jmeno;
+            prijmeni = Prijmeni;
+            datumNarozeni = DatumNarozeni;
+            vek = (DateTime.Now - datumNarozeni).Days / 365;
+        }
+        public string Jmeno {
+            get { return jmeno; }
+            set { jmeno = value; }
+        }
+        public string Prijmeni {
+            get { return prijmeni; }
+            set { prijmeni = value; }
+        }
+        public DateTime DatumNarozeni {
+            get { return datumNarozeni; }
+            set { datumNarozeni = value; }
+        }
+        public int Vek {
+            get { return vek; }
+        }
+    }
+}

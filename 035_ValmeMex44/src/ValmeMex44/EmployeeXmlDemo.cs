@@ -1,0 +1,13 @@
+using System;
+
+namespace ValmeMex44
+{
+    class EmployeeXmlDemo
+    {
+        static void Main(string[] args)
+        {
+            XMLPriklady.PridaniZamestance();
+            Console.ReadLine();
+        }
+    }
+}

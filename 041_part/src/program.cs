@@ -1,0 +1,16 @@
+using System;
+
+namespace GallaDex
+{
+    public class App
+    {
+        public static void Main(string[] args)
+        {
+
+			PulsingWithDeadlockExam.Run();
+
+			Console.ReadLine();
+        }
+    }
+
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace VelmeFen
+{
+  class App
+  {
+    static void Main(string[] args)
+    {
+      Console.ReadLine();
+    }
+  }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace BeldeZa
+{
+	class App
+	{    
+		static void Main(string [] args)
+		{	
+			XmlDataDocumentExample2.Run();            
+			Console.ReadLine();
+		}     	    
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Security.Principal;
+using System.Threading;
+
+namespace ValmeMex79
+{
+	public class RoleBaseSecurityExample
+	{
+
+		public static void IsInRoleTest()
+		{
+			AppDomain.CurrentDomain.SetPrincipalPolicy(PrincipalPolicy.WindowsPrincipal);
+			IPrincipal threadPrincipal = Thread.CurrentPrincipal;
+
+			bool isInRole = threadPrincipal.IsInRole("Administrator");
+
+			if (isInRole)
+			{
+				Console.WriteLine("Uzivatel je obsazen v roli Administrator");
+			}
+			else
+			{
+				Console.WriteLine("Uzivatel neni obsazen v roli Administrator");
+			}
+
+		}
+	}
+}
