@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using ValmeMex43;
 
 namespace ValmeMex44
 {

@@ -8,6 +8,9 @@ namespace LannoRix
         public static void Priklad()
         {
             Queue Fronta = new Queue();
+            Fronta.Enqueue("Prvni");
+            Fronta.Enqueue("Druhy");
+            Fronta.Enqueue("Treti");
 
             //Ziskani prvniho prvku zadane fronty a vlozeni do promene String "prvni"
             string prvni = (string)Fronta.Dequeue();

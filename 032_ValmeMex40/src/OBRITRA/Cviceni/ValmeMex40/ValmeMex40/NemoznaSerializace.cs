@@ -11,6 +11,10 @@ namespace ValmeMex40
         NeserializovatelnyTyp clen = null;
     }
 
+    public class NeserializovatelnyTyp
+    {
+    }
+
     public class Pokus
     {
         public static void Pokusna()
