@@ -6,6 +6,7 @@ namespace VelmeFen
   {
     static void Main(string[] args)
     {
+      DataReaderExample1.PrintAllEmployees();
       Console.ReadLine();
     }
   }

@@ -8,6 +8,7 @@ namespace GarneLin
         public static void WriteSomeTraceInfo()
         {
             TextWriterTraceListener debugOut = new TextWriterTraceListener(Console.Out);
+            Trace.Listeners.Add(debugOut);
 
             Trace.TraceInformation("Info");
             Trace.TraceWarning("Warning");
