@@ -82,8 +82,9 @@ namespace Tests
 
         /// <summary>Calls an example in this process on a thread of its own, with the input on Console.In and
         /// the working folder given (a new empty one unless given); returns what it printed on Console.Out.
-        /// With until, waits (at most 20 s) for that text from the threads the example leaves running.</summary>
-        public static string Example(Action example, string input = "", string folder = null, string until = null)
+        /// With until, waits (at most 20 s) for that text from the threads the example leaves running.
+        /// A reader given stands for the input.</summary>
+        public static string Example(Action example, string input = "", string folder = null, string until = null, TextReader reader = null)
         {
             var output = new StringWriter();
             TextWriter oldOut = Console.Out;
@@ -91,7 +92,7 @@ namespace Tests
             string oldFolder = Environment.CurrentDirectory;
             Exception failure = null;
             Console.SetOut(TextWriter.Synchronized(output));
-            Console.SetIn(new StringReader(input));
+            Console.SetIn(reader ?? new StringReader(input));
             Environment.CurrentDirectory = folder ?? NewFolder();
             try
             {
@@ -114,6 +115,32 @@ namespace Tests
             if (failure != null)
                 ExceptionDispatchInfo.Capture(failure).Throw();
             return output.ToString();
+        }
+
+        /// <summary>Calls an example that finds its files by AppDomain.BaseDirectory + name, as in a program:
+        /// in an application domain whose base is this output folder, ending with a separator.</summary>
+        public static string InOutputFolder(CrossAppDomainDelegate example)
+        {
+            var setup = new AppDomainSetup { ApplicationBase = TestsOutput.TrimEnd('/') + "/" };
+            AppDomain domain = AppDomain.CreateDomain("output folder", null, setup);
+            try
+            {
+                domain.SetData("example", example);
+                domain.DoCallBack(RunCapturingOutput);
+                return (string)domain.GetData("printed");
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void RunCapturingOutput()
+        {
+            var output = new StringWriter();
+            Console.SetOut(output);
+            ((CrossAppDomainDelegate)AppDomain.CurrentDomain.GetData("example"))();
+            AppDomain.CurrentDomain.SetData("printed", output.ToString());
         }
 
         /// <summary>Splits printed text into lines.</summary>
