@@ -39,9 +39,9 @@ namespace Tests
 
         /// <summary>Starts the part's program with mono in its output folder (a fresh copy unless given),
         /// gives it the input and returns what it printed (standard output, then standard error).</summary>
-        public static string Program(string part, string exe, string input = "\n", int exitCode = 0, string folder = null)
+        public static string Program(string part, string exe, string input = "\n", int exitCode = 0, string folder = null, string environment = null)
         {
-            return Start("mono", exe + ".exe", input, exitCode, folder ?? FreshCopy(part));
+            return Start("mono", exe + ".exe", input, exitCode, folder ?? FreshCopy(part), environment);
         }
 
         /// <summary>Calls a public example of a part in a process of its own, as the README shows:
@@ -49,6 +49,12 @@ namespace Tests
         public static string Call(string part, string assembly, string code, string input = "", string folder = null, string environment = null)
         {
             return Start("csharp", "-r:" + assembly + " -e '" + code + "'", input, 0, folder ?? FreshCopy(part), environment);
+        }
+
+        /// <summary>Runs a command of this machine in the given folder (the Root unless given).</summary>
+        public static string Command(string program, string arguments, string input = "", string folder = null)
+        {
+            return Start(program, arguments, input, 0, folder ?? Root);
         }
 
         static string Start(string program, string arguments, string input, int exitCode, string folder, string environment = null)
