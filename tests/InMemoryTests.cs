@@ -249,7 +249,7 @@ namespace Tests
             Assert.Contains("Vlakno Druhe vlakno skoncilo svou cinnost", program);
 
             // with Pulse and Wait the two threads take turns
-            string[] pulsing = Part.Lines(Part.Example(GallaDex.PulsingExam.Run, until: "vlakno - 2\n"));
+            string[] pulsing = Part.Lines(Part.Example(GallaDex.PulsingExam.Run, until: "Druhe vlakno - 2"));
             for (int i = 1; i < 5; i++)
                 Assert.NotEqual(pulsing[i - 1].Split(' ')[0], pulsing[i].Split(' ')[0]);
 
