@@ -148,16 +148,15 @@ namespace Tests
         }
 
         [Fact]
-        public void XmlDocumentAppendsAnEmployee035()
+        public void XmlDocumentAddsToTheSavedEmployees035()
         {
             string folder = Part.FreshCopy("035_ValmeMex44");
-            Assert.Equal("Zamestanec Petr Svoboda byl uspesne pridan", Part.Program("035_ValmeMex44", "ValmeMex44", folder: folder).Trim());
-            var saved = new XmlDocument();
-            saved.Load(Path.Combine(folder, "C:", "zamestnanci.xml"));
-            Assert.Equal(4, saved.DocumentElement.ChildNodes.Count);
-            Assert.Equal("Vyvojar", ((XmlElement)saved.DocumentElement.LastChild).GetAttribute("pozice"));
+            for (int run = 0; run < 2; run++)
+                Assert.Equal("Zamestanec Petr Svoboda byl uspesne pridan", Part.Program("035_ValmeMex44", "ValmeMex44", folder: folder).Trim());
 
-            Assert.Equal(new[] { "jmeno - Jan", "prijmeni - Novak", "pozice - Analytik", "" }, Part.Lines(Part.Example(ValmeMex44.XMLPriklady.VypisZamestnance, folder: folder)).Take(4).ToArray());
+            string[] listed = Part.Lines(Part.Example(ValmeMex44.XMLPriklady.VypisZamestnance, folder: folder));
+            Assert.Equal(new[] { "jmeno - Jan", "prijmeni - Novak", "pozice - Analytik", "" }, listed.Take(4).ToArray());
+            Assert.Equal(3, listed.Count(line => line == "prijmeni - Svoboda"));
         }
 
         [Fact]

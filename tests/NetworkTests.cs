@@ -163,7 +163,7 @@ namespace Tests
             string[] uri = Part.Lines(Part.Example(NorroTo.UriExample.UseUri));
             Assert.Equal(new[] { "Dotazovaci retezec : ?param=true", "Schema URI : http", "DNS jmeno serveru : www.magazine.example", "Typ adresy v URI : Dns", "Absolutni cesta: /SomePage.aspx", "Port : 80", "Port je vychozi pro dane schema : True" }, uri);
             Assert.Equal("SomePage.aspx", Part.Example(NorroTo.UriExample.MakeRelativeExample).Trim());
-            Assert.StartsWith("http://www.magazine.example/AnotherPage.aspx", Part.Lines(Part.Example(NorroTo.UriExample.UseBuilder))[1]);
+            Assert.Equal(new[] { "http://www.magazine.example/SomePage.aspx?param=true", "http://www.magazine.example/AnotherPage.aspx?param=true" }, Part.Lines(Part.Example(NorroTo.UriExample.UseBuilder)));
         }
     }
 }

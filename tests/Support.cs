@@ -25,15 +25,12 @@ namespace Tests
             return folder;
         }
 
-        /// <summary>A fresh temporary folder holding what the build ships for the part.</summary>
+        /// <summary>A fresh temporary folder holding what the build ships for the part, copied as
+        /// `cp -r` copies (a symbolic link stays a link).</summary>
         public static string FreshCopy(string part)
         {
-            string source = Path.Combine(Root, part, "bin", Configuration, "net48");
             string folder = NewFolder();
-            foreach (string dir in Directory.GetDirectories(source, "*", SearchOption.AllDirectories))
-                Directory.CreateDirectory(folder + dir.Substring(source.Length));
-            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-                File.Copy(file, folder + file.Substring(source.Length));
+            Command("cp", "-r '" + Path.Combine(Root, part, "bin", Configuration, "net48") + "/.' '" + folder + "'");
             return folder;
         }
 

@@ -29,7 +29,7 @@ namespace NorroTo
 
         public static void UseBuilder()
         {
-            UriBuilder builder = new UriBuilder("http", "www.magazine.example", 80, "SomePage.aspx", "?param?true");
+            UriBuilder builder = new UriBuilder("http", "www.magazine.example", 80, "SomePage.aspx", "?param=true");
             Console.WriteLine(builder.Uri.ToString());
             builder.Path = "AnotherPage.aspx";
             Console.WriteLine(builder.Uri.ToString());
