@@ -13,10 +13,13 @@ namespace Tests
             Assert.Equal(24000, zamestnanec.VypocetMzdy(160));
         }
 
+        /// <summary>Mono on Linux takes the members of the group root for the built-in Administrators.</summary>
+        public static readonly string Administrator = Environment.UserName == "root" ? "je" : "neni";
+
         [Fact]
-        public void RoleCheck002FindsNoAdministrator()
+        public void RoleCheck002AsksForTheBuiltInAdministrators()
         {
-            Assert.Equal("Uzivatel neni obsazen v roli Administrator", Part.Program("002_part", "TelnoMex").Trim());
+            Assert.Equal("Uzivatel " + Administrator + " obsazen v roli Administrator", Part.Program("002_part", "TelnoMex").Trim());
         }
 
         [Fact]
@@ -24,6 +27,7 @@ namespace Tests
         {
             string printed = Part.Example(ValmeMex13.DeleniNulou.MetodaVolajiciVydel);
             Assert.StartsWith("Pri deleni doslo k deleni nulou! System.DivideByZeroException", printed);
+            Assert.Equal(2.5f, ValmeMex13.DeleniNulou.Vydel(5, 2));
         }
 
         [Fact]
@@ -101,6 +105,7 @@ namespace Tests
         {
             Assert.StartsWith("Pri deleni doslo k deleni nulou! System.DivideByZeroException: Delitel je roven nule!", Part.Example(IxlaRen.DeleniNulou.MetodaVolajiciVydel));
             Assert.Throws<DivideByZeroException>(() => Part.Example(IxlaRen.DeleniNulou.MetodaVolajiciVydel2));
+            Assert.Equal(2.5f, IxlaRen.DeleniNulou.Vydel(5, 2));
 
             var boxed = Assert.Throws<Exception>(() => IxlaRen.ExceptionBoxing.MetodaVolajiciVyjimku());
             Assert.IsType<DivideByZeroException>(boxed.InnerException);

@@ -85,7 +85,12 @@ namespace Tests
             string novak = "ID - 1, FirstName - Jan, SurName - Novak, BirthDate - " + new DateTime(1984, 2, 9) + ", ";
             Assert.Equal(novak, Part.Lines(Part.Program("047_lekce57StoredProcedures", "CalveLia7"))[0]);
             Assert.Equal("Vysledek : 4", Part.Example(CalveLia7.OutputParameter.Run).Trim());
+            // the example leaves no connection open: the server has as many as before it
+            MySqlConnector.MySqlConnection.ClearAllPools();
+            string[] connections = Query("select count(*) from information_schema.processlist");
             Assert.Equal(novak, Part.Example(CalveLia7.SimpleParameters.Run).TrimEnd('\n'));
+            MySqlConnector.MySqlConnection.ClearAllPools();
+            Assert.Equal(connections, Query("select count(*) from information_schema.processlist"));
             Assert.Equal(novak, Part.Example(CalveLia7.SimpleParameters.RunConcrete).TrimEnd('\n'));
         }
 

@@ -154,7 +154,9 @@ namespace Tests
         [Fact]
         public void RoleBasedSecurity066()
         {
-            Assert.Equal("Uzivatel neni obsazen v roli Administrator", Part.Program("066_obritra79", "ValmeMex79").Trim());
+            Assert.Equal("Uzivatel " + BasicsTests.Administrator + " obsazen v roli Administrator", Part.Program("066_obritra79", "ValmeMex79").Trim());
+            Assert.Equal(BasicsTests.Administrator == "je" ? "Aktualni uzivatel je clenem role Administrator" : "",
+                Part.Call("066_obritra79", "ValmeMex79.exe", "ValmeMex79.WinBuiltInRoleExample.TestBuiltInRoles();").Trim());
             Assert.Equal(new[] { "POSIX", "True", Environment.UserName }, Part.Lines(Part.Call("066_obritra79", "ValmeMex79.exe", "ValmeMex79.IdentityInfo.ShowIdentityInfo();")));
             string[] identity = Part.Lines(Part.Example(ValmeMex79.WindowsIdentityExample.UseWinIdentity));
             Assert.Equal(new[] { "Je host? False", "Je anonymni? False" }, new[] { identity[0], identity[2] });

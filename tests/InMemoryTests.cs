@@ -111,6 +111,10 @@ namespace Tests
             Assert.Equal("1009", (string)hodnota);
             Assert.Equal(1009, (int)hodnota);
             Assert.Equal("MVIIII", (string)(PrikladyDorredor.RimskeCislo)(PrikladyDorredor.CiselnaHodnota)1009);
+            // a negative number keeps its sign
+            PrikladyDorredor.CiselnaHodnota zaporna = -42;
+            Assert.Equal("-42", (string)zaporna);
+            Assert.Equal(-42, (int)zaporna);
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace TelnoMex
             currentDomain.SetPrincipalPolicy(PrincipalPolicy.WindowsPrincipal);
             IPrincipal principal = System.Threading.Thread.CurrentPrincipal;
 
-            bool bIsInRole = principal.IsInRole("Administrator");
+            bool bIsInRole = ((WindowsPrincipal)principal).IsInRole(WindowsBuiltInRole.Administrator);
 
             if (bIsInRole)
                 Console.WriteLine("Uzivatel je obsazen v roli Administrator");

@@ -10,6 +10,8 @@ namespace PrikladyDorredor
 
         private int index;
 
+        private bool zaporna;
+
         #endregion
 
         #region Konstruktor
@@ -48,9 +50,11 @@ namespace PrikladyDorredor
         /// <returns></returns>
         public static implicit operator CiselnaHodnota(int HodnotaProPrevod)
         {
-            string hodnotaString = HodnotaProPrevod.ToString();
+            string hodnotaString = HodnotaProPrevod.ToString().TrimStart('-');
 
             CiselnaHodnota ciselnaHodnotaProPrevod = new CiselnaHodnota(hodnotaString.Length);
+
+            ciselnaHodnotaProPrevod.zaporna = HodnotaProPrevod < 0;
 
             char[] hodnotaCharArray = hodnotaString.ToCharArray();
 
@@ -71,7 +75,7 @@ namespace PrikladyDorredor
         /// <returns></returns>
         public static implicit operator string(CiselnaHodnota HodnotaProPrevod)
         {
-            string vysledekPrevodu = string.Empty;
+            string vysledekPrevodu = HodnotaProPrevod.zaporna ? "-" : string.Empty;
 
             for (int iterace = 0; iterace <= HodnotaProPrevod.index; iterace++)
             {

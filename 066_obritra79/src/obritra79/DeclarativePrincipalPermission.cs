@@ -20,7 +20,7 @@ namespace ValmeMex79
 			}
 		}
 
-		[PrincipalPermission(SecurityAction.Demand, Role = "Administrator")]
+		[PrincipalPermission(SecurityAction.Demand, Role = @"BUILTIN\Administrators")]
 		public static void MethodForAdministrators()
 		{
 			string userName = Thread.CurrentPrincipal.Identity.Name;

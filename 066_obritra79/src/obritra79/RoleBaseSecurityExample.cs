@@ -12,7 +12,7 @@ namespace ValmeMex79
 			AppDomain.CurrentDomain.SetPrincipalPolicy(PrincipalPolicy.WindowsPrincipal);
 			IPrincipal threadPrincipal = Thread.CurrentPrincipal;
 
-			bool isInRole = threadPrincipal.IsInRole("Administrator");
+			bool isInRole = ((WindowsPrincipal)threadPrincipal).IsInRole(WindowsBuiltInRole.Administrator);
 
 			if (isInRole)
 			{

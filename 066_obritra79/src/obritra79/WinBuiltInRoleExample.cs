@@ -8,13 +8,14 @@ namespace ValmeMex79
 	{
 		public static void TestBuiltInRoles()
 		{
+			AppDomain.CurrentDomain.SetPrincipalPolicy(PrincipalPolicy.WindowsPrincipal);
 			IPrincipal principal = Thread.CurrentPrincipal;
 
 			WindowsBuiltInRole[] roles = (WindowsBuiltInRole[])Enum.GetValues(typeof(WindowsBuiltInRole));
 
 			foreach (WindowsBuiltInRole role in roles)
 			{
-				if (principal.IsInRole(role.ToString()))
+				if (((WindowsPrincipal)principal).IsInRole(role))
 				{
 					Console.WriteLine("Aktualni uzivatel je clenem role {0}", role.ToString());
 				}

@@ -9,7 +9,7 @@ namespace ValmeMex13
             if (b == 0)
                 throw new DivideByZeroException();//vyhodí tuto vestavěnou výjimku
 
-            return a / b;
+            return (float)a / b;
         }
         public static void MetodaVolajiciVydel()
         {

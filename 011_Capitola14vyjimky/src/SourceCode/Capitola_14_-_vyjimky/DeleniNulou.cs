@@ -9,7 +9,7 @@ namespace IxlaRen
             if (b == 0)
                 throw new DivideByZeroException("Delitel je roven nule!");
 
-            return a / b;
+            return (float)a / b;
         }
 
         public static void MetodaVolajiciVydel()

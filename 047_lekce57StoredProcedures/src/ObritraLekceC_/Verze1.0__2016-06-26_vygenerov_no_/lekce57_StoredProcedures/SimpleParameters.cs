@@ -41,6 +41,7 @@ namespace CalveLia7
             }
             finally{
                 if (r != null && !r.IsClosed) r.Close();
+                conn.Close();
             }
         }
         public static void RunConcrete()
