@@ -13,13 +13,10 @@ namespace Tests
             Assert.Equal(24000, zamestnanec.VypocetMzdy(160));
         }
 
-        /// <summary>Mono on Linux takes the members of the group root for the built-in Administrators.</summary>
-        public static readonly string Administrator = Environment.UserName == "root" ? "je" : "neni";
-
         [Fact]
         public void RoleCheck002AsksForTheBuiltInAdministrators()
         {
-            Assert.Equal("Uzivatel " + Administrator + " obsazen v roli Administrator", Part.Program("002_part", "TelnoMex").Trim());
+            Assert.Equal("Uzivatel " + Part.Administrator + " obsazen v roli Administrator", Part.Program("002_part", "TelnoMex").Trim());
         }
 
         [Fact]

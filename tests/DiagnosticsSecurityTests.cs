@@ -154,8 +154,8 @@ namespace Tests
         [Fact]
         public void RoleBasedSecurity066()
         {
-            Assert.Equal("Uzivatel " + BasicsTests.Administrator + " obsazen v roli Administrator", Part.Program("066_obritra79", "ValmeMex79").Trim());
-            Assert.Equal(BasicsTests.Administrator == "je" ? "Aktualni uzivatel je clenem role Administrator" : "",
+            Assert.Equal("Uzivatel " + Part.Administrator + " obsazen v roli Administrator", Part.Program("066_obritra79", "ValmeMex79").Trim());
+            Assert.Equal(Part.Administrator == "je" ? "Aktualni uzivatel je clenem role Administrator" : "",
                 Part.Call("066_obritra79", "ValmeMex79.exe", "ValmeMex79.WinBuiltInRoleExample.TestBuiltInRoles();").Trim());
             Assert.Equal(new[] { "POSIX", "True", Environment.UserName }, Part.Lines(Part.Call("066_obritra79", "ValmeMex79.exe", "ValmeMex79.IdentityInfo.ShowIdentityInfo();")));
             string[] identity = Part.Lines(Part.Example(ValmeMex79.WindowsIdentityExample.UseWinIdentity));

@@ -17,6 +17,10 @@ namespace Tests
         static readonly string Configuration = new DirectoryInfo(TestsOutput).Parent.Name;
         public static readonly string Root = Path.GetFullPath(Path.Combine(TestsOutput, "../../../.."));
 
+        /// <summary>How the role examples answer "Administrator": Mono on Linux takes the members of the group root
+        /// for the built-in Administrators.</summary>
+        public static readonly string Administrator = Environment.UserName == "root" ? "je" : "neni";
+
         /// <summary>A new empty temporary folder.</summary>
         public static string NewFolder()
         {
