@@ -25,10 +25,12 @@ namespace Tests
         }
 
         [Fact]
-        public void DeleteThroughDataReader044()
+        public void ReadThroughDataReader044()
         {
-            Assert.Equal("", Part.Program("044_CalveLia4", "CalveLia4").Trim());
-            Assert.Equal(new[] { "Svoboda", "Dvorakova", "Zamestnanec" }, Query("select SurName from employee"));
+            string[] printed = Employees(Part.Program("044_CalveLia4", "CalveLia4"));
+            Assert.Single(printed);
+            Assert.StartsWith("1 - Jan - Novak - ", printed[0]);
+            Assert.Equal(new[] { "Novak", "Svoboda", "Dvorakova", "Zamestnanec" }, Query("select SurName from employee"));
         }
 
         [Fact]

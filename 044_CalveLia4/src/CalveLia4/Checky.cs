@@ -27,7 +27,7 @@ public class DataReaderExample
     {
         string connectionString = @"data source='dbserver.example\sql1';initial catalog='obritra';integrated security=sspi";
         SqlConnection connection = new SqlConnection(connectionString);
-        SqlCommand command = new SqlCommand("delete from employee where FirstName='Jan'", connection);
+        SqlCommand command = new SqlCommand("select * from employee where FirstName='Jan'", connection);
         SqlDataReader dataReader = null;
 
         try
