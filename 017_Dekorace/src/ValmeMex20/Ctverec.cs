@@ -1,7 +1,8 @@
-using System;using System.Collections.Generic;using System.Globalization;using System.IO;using System.Linq;using System.Net;using System.Text;using System.Threading.Tasks;
+using System;
+
 namespace ValmeMex20
 {
-    public class Ctverec : ValmeMex20.Tvar, ValmeMex20.IVykreslitelne
+    public class Ctverec : Tvar, IVykreslitelne
     {
         private double strana;
         public Ctverec(double StranaA)

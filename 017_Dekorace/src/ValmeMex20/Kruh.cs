@@ -1,7 +1,8 @@
-using System;using System.Collections.Generic;using System.Globalization;using System.IO;using System.Linq;using System.Net;using System.Text;using System.Threading.Tasks;
+using System;
+
 namespace ValmeMex20
 {
-    public class Kruh : ValmeMex20.Tvar, ValmeMex20.IVykreslitelne
+    public class Kruh : Tvar, IVykreslitelne
     {
         private double polomer;
         public Kruh(double Polomer)

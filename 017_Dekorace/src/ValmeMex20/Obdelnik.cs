@@ -1,7 +1,8 @@
-using System;using System.Collections.Generic;using System.Globalization;using System.IO;using System.Linq;using System.Net;using System.Text;using System.Threading.Tasks;
+using System;
+
 namespace ValmeMex20
 {
-    public class Obdelnik : ValmeMex20.Tvar, ValmeMex20.IVykreslitelne
+    public class Obdelnik : Tvar, IVykreslitelne
     {
         public int stranaA;
         public int stranaB;

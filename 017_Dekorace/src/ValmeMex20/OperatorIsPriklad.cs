@@ -1,5 +1,8 @@
-using System;using System.Collections.Generic;using System.Globalization;using System.IO;using System.Linq;using System.Net;using System.Text;using System.Threading.Tasks;
-namespace ValmeMex20{public class OperatorIsPriklad
+using System;
+
+namespace ValmeMex20
+{
+    public class OperatorIsPriklad
     {
         public static void Vykresli(Object ObjektNaVykresleni)
         {
