@@ -44,16 +44,16 @@ namespace ValmeMex15
     {
         public static void RunMultiCast()
         {
-            MultiCast.PozdravDelegate ahojug = MultiCast.Ahoj;
-            MultiCast.PozdravDelegate nashledajug = MultiCast.Nashledanou;
+            MultiCast.PozdravDelegate ahojDelegat = MultiCast.Ahoj;
+            MultiCast.PozdravDelegate nashledanouDelegat = MultiCast.Nashledanou;
 
-            MultiCast.PozdravDelegate buddyjug = (MultiCast.PozdravDelegate)Delegate.Combine(ahojug, nashledajug);
+            MultiCast.PozdravDelegate spojenyDelegat = (MultiCast.PozdravDelegate)Delegate.Combine(ahojDelegat, nashledanouDelegat);
 
-            buddyjug("Petr");
+            spojenyDelegat("Petr");
 
-            MultiCast.PozdravDelegate mezijug = (MultiCast.PozdravDelegate)Delegate.Remove(buddyjug, ahojug);
+            MultiCast.PozdravDelegate zbylyDelegat = (MultiCast.PozdravDelegate)Delegate.Remove(spojenyDelegat, ahojDelegat);
 
-            mezijug("Petr");
+            zbylyDelegat("Petr");
 
         }
     }
