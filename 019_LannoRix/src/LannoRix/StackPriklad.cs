@@ -8,18 +8,18 @@ namespace LannoRix
         //Priklad vytvoreni a naplneni jednoduchého zasobniku
         public static void Priklad()
         {
-            Stack Od = new Stack();
+            Stack Zasobnik = new Stack();
 
             //Volani metody Push
-            Od.Push("Prvni");
+            Zasobnik.Push("Prvni");
 
             //Prida na vrchol zasobniku prvek s daou hodnotou
-            Od.Push("Druhy");
+            Zasobnik.Push("Druhy");
 
-            Od.Push("Treti");
+            Zasobnik.Push("Treti");
 
             //A vsechny 3 prvky zasobniku vypiseme volanim funkce VypisZasobnik
-            VypisZasobnik(Od);
+            VypisZasobnik(Zasobnik);
 
         }
 
