@@ -10,10 +10,8 @@ namespace PrivoZa
         {
             string s = "ahoj, jak se mate?";
 
-            Char c;
             foreach(Char ch in s)
             {
-                c = ch;
                 Console.WriteLine(ch);
             }
         }
