@@ -17,8 +17,8 @@ namespace ValmeMex44
                 if( node.Name.Equals("zamestnanec"))
                 {
                     XmlAttributeCollection collection = node.Attributes;
-                    foreach (XmlNode atrribute in collection)
-                        Console.WriteLine("{0} - {1}",atrribute.Name, atrribute.Value);
+                    foreach (XmlNode atribut in collection)
+                        Console.WriteLine("{0} - {1}",atribut.Name, atribut.Value);
                 }
                 Console.WriteLine();
             }
@@ -29,8 +29,8 @@ namespace ValmeMex44
             // Load XML doc
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            string SoubGor = @"C:/zamestnanci.xml";
-            doc.Load(SoubGor);
+            string Soubor = @"C:/zamestnanci.xml";
+            doc.Load(Soubor);
             XmlNode root = doc.DocumentElement;
 
             //Vytvoreni elementu a atributu
@@ -50,7 +50,7 @@ namespace ValmeMex44
             //pripojeni do roota
             root.AppendChild(elem);
             //ulozeni zmeny
-            doc.Save(SoubGor);
+            doc.Save(Soubor);
             Console.WriteLine("Zamestanec {0} {1} byl uspesne pridan",Zam.Jmeno,Zam.Prijmeni);
         }
 
