@@ -56,7 +56,7 @@ namespace ValmeMex46
             //nacteni xml dokumentu
             Dokument.Load(SouborXml);
 
-            String @path = "descendant::zamestnanec" + "[@prijmeni=" + XPathLiteral(Prijmeni) + "]";
+            String path = "descendant::zamestnanec" + "[@prijmeni=" + XPathLiteral(Prijmeni) + "]";
 
 
             XmlNodeList nodes = Dokument.SelectNodes(path);
