@@ -4,7 +4,7 @@ using System.Threading;
 namespace GallaDex
 {
     /// <summary>
-    /// Пример с использованием Monitor.Enter, Monitor.Exit, без Pulse/Wait
+    /// Priklad s pouzitim Monitor.Enter, Monitor.Exit, bez Pulse/Wait
     /// </summary>
     class NotPulsingExam
     {

@@ -4,7 +4,7 @@ using System.Threading;
 namespace GallaDex
 {
     /// <summary>
-    /// Пример с использованием Monitor.Pulse и Monitor.Wait
+    /// Priklad s pouzitim Monitor.Pulse a Monitor.Wait
     /// </summary>
     class PulsingExam
     {

@@ -4,7 +4,7 @@ using System.Threading;
 namespace GallaDex
 {
     /// <summary>
-    /// Выполняет Pulse и Wait с задержкой в 100 мс – распределение процессорного времени между двумя нитями.
+    /// Vykonava Pulse a Wait s cekanim 100 ms - rozdeleni procesoroveho casu mezi dve vlakna.
     /// </summary>
     class PulsingWithDeadlockExam
     {
