@@ -11,19 +11,19 @@ namespace CalveLia2
 
             Thread.Sleep(300);
 
-            int availableThreads1, availableThreads2;
-            ThreadPool.GetAvailableThreads(out availableThreads1, out availableThreads2);
+            int availableWorkerThreads, availableIoThreads;
+            ThreadPool.GetAvailableThreads(out availableWorkerThreads, out availableIoThreads);
 
-            int maxThreads1, maxThreads2;
-            ThreadPool.GetMaxThreads(out maxThreads1, out maxThreads2);
+            int maxWorkerThreads, maxIoThreads;
+            ThreadPool.GetMaxThreads(out maxWorkerThreads, out maxIoThreads);
 
             Console.WriteLine("Pocet volnych vlaken : {0}, Pocet vlaken pro provadeni asynn. IO operaci : {1}",
-                availableThreads1,
-                availableThreads2);
+                availableWorkerThreads,
+                availableIoThreads);
 
             Console.WriteLine("Max. pocet vlaken : {0}, Max.pocet vlaken pro provadeni asynn. IO operaci : {1}",
-                maxThreads1,
-                maxThreads2);
+                maxWorkerThreads,
+                maxIoThreads);
 
             Thread.Sleep(1000);
 
