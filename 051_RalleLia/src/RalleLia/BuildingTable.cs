@@ -26,15 +26,15 @@ namespace RalleLia
         }
         private static void FillTable(DataTable table)
         {
-            DataRow rowPP=table.NewRow();
-            rowPP["FirstName"] = "Tomas";
-            rowPP["SurName"]= "Horak";
-            DataRow rowMR = table.NewRow();
-            rowMR["FirstName"] = "Lukas";
-            rowMR["SurName"]= "Benes";
+            DataRow rowTH=table.NewRow();
+            rowTH["FirstName"] = "Tomas";
+            rowTH["SurName"]= "Horak";
+            DataRow rowLB = table.NewRow();
+            rowLB["FirstName"] = "Lukas";
+            rowLB["SurName"]= "Benes";
             // Pridani radku:
-            table.Rows.Add(rowPP);
-            table.Rows.Add(rowMR);
+            table.Rows.Add(rowTH);
+            table.Rows.Add(rowLB);
         }
         private static void PrintTable(DataTable table)
         {
@@ -87,13 +87,13 @@ namespace RalleLia
             table.Columns.Add("FirstName", typeof(string));
             table.Columns.Add("SurName", typeof(string));
             DataRow rowJN = table.NewRow();
-            DataRow rowPP = table.NewRow();
+            DataRow rowTH = table.NewRow();
             rowJN["FirstName"] = "Jan";
             rowJN["SurName"] = "Novak";
-            rowPP["FirstName"] = "Tomas";
-            rowPP["SurName"] = "Horak";
+            rowTH["FirstName"] = "Tomas";
+            rowTH["SurName"] = "Horak";
             table.Rows.Add(rowJN);
-            table.Rows.Add(rowPP);
+            table.Rows.Add(rowTH);
             Console.WriteLine("Pocet radku v tabulce : {0}", table.Rows.Count);
             table.Rows.RemoveAt(0); // Odstraneni prvniho radku
             Console.WriteLine("Pocet radku v tabulce : {0}", table.Rows.Count);
