@@ -51,10 +51,8 @@ namespace ValmeMex64
         {
             if (dataset.Tables.Count == 0)
                 adapter.Fill(dataset, "employees");
-            DataRow row;
-            foreach (DataRow tempLoopVar_row in dataset.Tables["employees"].Rows)
+            foreach (DataRow row in dataset.Tables["employees"].Rows)
             {
-                row = tempLoopVar_row;
                 foreach (DataColumn col in dataset.Tables["employees"].Columns)
                     System.Console.Write(row[col] + " ");
                 System.Console.WriteLine();
