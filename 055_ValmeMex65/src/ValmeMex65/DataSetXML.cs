@@ -43,18 +43,18 @@ namespace ValmeMex65
 
         static void CreateEmployees(DataTable table)
         {
-            DataRow rekR;
+            DataRow rowKD;
 
-            rekR = table.NewRow();
-            rekR["FirstName"] = "Karel";
-            rekR["SurName"] = "Dvorak";
+            rowKD = table.NewRow();
+            rowKD["FirstName"] = "Karel";
+            rowKD["SurName"] = "Dvorak";
 
-            DataRow rekR2;
-            rekR2 = table.NewRow();
-            rekR2["FirstName"] = "Tomas";
-            rekR2["SurName"] = "Horak";
-            table.Rows.Add(rekR);
-            table.Rows.Add(rekR2);
+            DataRow rowTH;
+            rowTH = table.NewRow();
+            rowTH["FirstName"] = "Tomas";
+            rowTH["SurName"] = "Horak";
+            table.Rows.Add(rowKD);
+            table.Rows.Add(rowTH);
         }
     }
 }
