@@ -10,7 +10,7 @@ namespace BeldeZa
 		public static void WritingSchema()
 		{
 			DataSet ds = new DataSet("EmployeesDataSet");
-			DataTable table = CreateEmployessTable();
+			DataTable table = CreateEmployeesTable();
 			ds.Tables.Add(table);
 			ds.WriteXmlSchema("EmployeesDataSet.xsd");
 		}
@@ -24,7 +24,7 @@ namespace BeldeZa
 			Console.WriteLine(ds.Tables[0].TableName);
 		}
 
-		private static DataTable CreateEmployessTable()
+		private static DataTable CreateEmployeesTable()
 		{
 			return XmlDataDocumentExample.CreateEmployeeTable();
 		}

@@ -9,7 +9,7 @@ namespace BeldeZa
 		public static void Run()
 		{
 			DataSet ds = new DataSet("EmployeesDataSet");
-			DataTable table = CreateEmployessTable();
+			DataTable table = CreateEmployeesTable();
 			CreateEmployees(table);
 			ds.Tables.Add(table);
 			
@@ -32,7 +32,7 @@ namespace BeldeZa
 			XmlDataDocumentExample.CreateEmployees(table);
 		}
 
-		private static DataTable CreateEmployessTable()
+		private static DataTable CreateEmployeesTable()
 		{
 			return XmlDataDocumentExample.CreateEmployeeTable();
 		}
