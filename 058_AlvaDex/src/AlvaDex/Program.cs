@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using System.IO;
 using System.Net.NetworkInformation;
-using AlvaDex;
 
 namespace AlvaDex
 {
