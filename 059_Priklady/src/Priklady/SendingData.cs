@@ -48,10 +48,10 @@ namespace TelraRia {
 				StreamReader sr = new StreamReader(respStream);
 			   
 				// Precteni dat ze streamu
-				string respDate = sr.ReadToEnd();
+				string respData = sr.ReadToEnd();
 
 				// Zobrazeni odpovedi na konzoli
-				Console.WriteLine(respDate);
+				Console.WriteLine(respData);
 			}
 			catch (Exception e) {
 				Console.WriteLine("Nastala vyjimka : {0}", e.ToString());
