@@ -13,7 +13,7 @@ namespace ValmeMex74
                Console.ReadLine();
           }
 
-          static void Boost()
+          static void DisplayCurrentCulture()
           {
 
                var c = Thread.CurrentThread.CurrentCulture;
