@@ -33,9 +33,9 @@ namespace ValmeMex77
             {
                 sw = new StreamWriter(path);
             }
-            catch (SecurityException sex)
+            catch (SecurityException ex)
             {
-                Console.WriteLine(sex);
+                Console.WriteLine(ex);
             }
             finally
             {
@@ -48,9 +48,9 @@ namespace ValmeMex77
             {
                 sw = new StreamWriter(path);
             }
-            catch (SecurityException sex)
+            catch (SecurityException ex)
             {
-                Console.WriteLine(sex);
+                Console.WriteLine(ex);
             }
             finally
             {
