@@ -10,7 +10,7 @@ namespace SolleTra
             //Vytvorení instancí
 
             //Jednorozměrné
-            int[] pole = (int[]) Array.CreateInstance((typeof(int)), 5);
+            int[] pole = (int[]) Array.CreateInstance(typeof(int), 5);
 
             //Vícerozměrné
             int[] rozmery = { 4, 3, 2 };
@@ -61,9 +61,7 @@ namespace SolleTra
         public static void CloneIntPriklad()
         {
             int[] pole = { 1, 2, 3, 4, 5 };
-            int[] poleklon = new int[5];
-
-            poleklon = (int[]) pole.Clone();
+            int[] poleklon = (int[]) pole.Clone();
             pole[0] = 10;
 
             for (int i = 0; i < poleklon.Length; i++)
@@ -75,11 +73,9 @@ namespace SolleTra
         public static void CloneRefPriklad()
         {
             Zarovka[] zarovky = new Zarovka[5];
-            Zarovka[] zarovkyKlon = new Zarovka[5];
-
             zarovky[0] = new Zarovka(120); //výkon 120 W
 
-            zarovkyKlon = (Zarovka[]) zarovky.Clone();
+            Zarovka[] zarovkyKlon = (Zarovka[]) zarovky.Clone();
 
             zarovky[0].Vykon = 100;
             Console.WriteLine("Vykon zarovky v druhem poli : " + zarovkyKlon[0].Vykon);
