@@ -31,7 +31,7 @@ namespace ValmeMex32
                 byte[] bytedata = new byte[4];
                 fs.Read(bytedata, 0, bytedata.Length);
                 for (int i = 0; i < bytedata.Length; i++)
-                    Console.WriteLine((int)bytedata[i]);
+                    Console.WriteLine(bytedata[i]);
             }
             finally
             {
