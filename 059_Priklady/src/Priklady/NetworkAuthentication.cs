@@ -38,7 +38,7 @@ namespace TelraRia {
 				HttpWebResponse response = e.Response as HttpWebResponse;
 
 				// 401 = Nespravne jmeno/heslo
-				if(response != null && (int)response.StatusCode == 401) {  
+				if(response != null && response.StatusCode == HttpStatusCode.Unauthorized) {  
 					Console.WriteLine("Pristup byl odepren !");
 				}
 				else {
