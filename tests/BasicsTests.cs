@@ -67,6 +67,10 @@ namespace Tests
         public void PrintXml008Program()
         {
             Assert.Equal("<zamestnanci><zamestnanec><zamestnanec><zamestnanec></zamestnanci>", Part.Program("008_SytaZo", "SytaZo").Trim());
+
+            string folder = Part.FreshCopy("008_SytaZo");
+            Part.Example(SytaZo.PrikladZamestnanci.VypisXML, folder: folder);
+            Assert.DoesNotContain(folder, Part.OpenFiles());
         }
 
         [Fact]

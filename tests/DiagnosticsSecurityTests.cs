@@ -28,6 +28,11 @@ namespace Tests
         {
             Assert.Equal("Hotovo", Part.Program("040_part", "CalveLia0").Trim());
             Assert.Equal("Hotovo", Part.Example(CalveLia0.SynchronizingExam.Run).Trim());
+            // the checker thread is aborted at any point: after each run the lock is free again
+            string volno = Part.Call("040_part", "CalveLia0.exe", "int volno = 0; for (int i = 0; i < 20 && volno == i; i++) { CalveLia0.SynchronizingExam.Run(); " +
+                "if (System.Threading.Monitor.TryEnter(typeof(CalveLia0.SynchronizingExam), 1000)) { System.Threading.Monitor.Exit(typeof(CalveLia0.SynchronizingExam)); volno++; } } " +
+                "Console.WriteLine(volno); Environment.Exit(0);");
+            Assert.Equal("20", Part.Lines(volno).Last());
             Assert.Equal("Konecna hodnota je 10", Part.Example(CalveLia0.InterlockedExam.Run).Trim());
             string race = Part.Lines(Part.Example(CalveLia0.DataRaceExam.Run)).Last();
             Assert.StartsWith("Konecna hodnota instancniho dat. clenu je ", race);
@@ -78,6 +83,10 @@ namespace Tests
             Assert.Equal(expected, Part.Lines(Part.Program("061_Diagnostika", "GalvoTro", "5\n", folder: folder)));
             Assert.Equal(expected.Skip(1), File.ReadAllLines(Path.Combine(folder, "debug.txt")).Skip(1));
             Assert.Equal(new[] { "Zadejte cislo : Debugovaci zprava", "Druha debugovaci zprava" }, Part.Lines(Part.Program("061_Diagnostika", "GalvoTro", "50\n")));
+            // the console that the listener wrote to stays open for the program
+            string redirected = Part.Call("061_Diagnostika", "GalvoTro.exe", "var konzole = Console.Out; var vystup = new System.IO.StringWriter(); Console.SetOut(vystup); " +
+                "GalvoTro.DebugExample.RunWriting(); Console.WriteLine(\"Konec\"); konzole.Write(vystup);", "50\n");
+            Assert.EndsWith("Druha debugovaci zprava\nKonec", redirected.Replace("\r", "").Trim());
         }
 
         [Fact]

@@ -58,6 +58,7 @@ namespace Tests
             Assert.True(Directory.Exists(Path.Combine(folder, @"C:\testdir", "testsubdir")));
             Assert.Equal(new[] { "Obsazene podadresare : ", "testsubdir", "Vytvarim podadresar testsubdir.." },
                 Part.Lines(Part.Example(ValmeMex34.DirectoryInfoExam.Example, folder: folder)).Skip(2).ToArray());
+            Assert.Equal(again.Take(2), Part.Lines(Part.Example(ValmeMex34.DirectoryExam.Example, folder: folder)).Take(2));
         }
 
         class CreateFileOnReadLine : TextReader
@@ -119,13 +120,13 @@ namespace Tests
             Assert.Equal("Moc dobra zarovka", Part.Program("033_Main", "ValmeMex41", folder: folder).Trim());
             Assert.True(File.Exists(Path.Combine(folder, "zarovka.bin")));
 
-            // the age is not serialized; the callback computes it again after deserialization
+            // the age is not serialized; the callback computes it again after deserialization (three days before the fortieth birthday)
             var stream = new MemoryStream();
             var formatter = new BinaryFormatter();
-            formatter.Serialize(stream, new ValmeMex41.Deserializace.Osoba("Jan", "Novak", new DateTime(1984, 2, 9)));
+            formatter.Serialize(stream, new ValmeMex41.Deserializace.Osoba("Jan", "Novak", DateTime.Today.AddYears(-40).AddDays(3)));
             stream.Position = 0;
             var osoba = (ValmeMex41.Deserializace.Osoba)formatter.Deserialize(stream);
-            Assert.Equal((DateTime.Now - new DateTime(1984, 2, 9)).Days / 365, osoba.Vek);
+            Assert.Equal(39, osoba.Vek);
             Assert.Equal("Novak", osoba.Prijmeni);
         }
 
@@ -176,12 +177,17 @@ namespace Tests
             Assert.Equal("Error", reported[0]);
             Assert.Contains("manazer", reported[1]);
             Assert.Equal("Error", Part.Lines(Part.Example(ValmeMex45.XMLValidace.ValidaceDokumentUrcenimSchemat, folder: folder))[0]);
+            Assert.DoesNotContain(folder, Part.OpenFiles());
         }
 
         [Fact]
         public void XPath037()
         {
             Assert.Equal("Petr Svoboda", Part.Program("037_prikladObritra46XPathNavigator", "ValmeMex46").Trim());
+            // an employee with content: the names are still the attributes
+            string folder = Part.FreshCopy("037_prikladObritra46XPathNavigator");
+            File.WriteAllText(Path.Combine(folder, "zamestnanci.xml"), "<zamestnanci><zamestnanec jmeno=\"Petr\" prijmeni=\"Svoboda\" pozice=\"Vyvojar\">C#</zamestnanec></zamestnanci>");
+            Assert.Equal("Petr Svoboda", Part.Program("037_prikladObritra46XPathNavigator", "ValmeMex46", folder: folder).Trim());
             Assert.Equal("Hledany zamestanec : Karel Joudek - Tester", Part.InOutputFolder(ValmeMex46.XPathXmlDocument.HledaniBezXPath).Trim());
             Assert.Equal("Hledany zamestanec : Karel Joudek - Tester", Part.InOutputFolder(ValmeMex46.XPathXmlDocument.HledaniXPath).Trim());
         }

@@ -42,6 +42,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Indexer015ReplacesThePerson()
+        {
+            var karel = new ValmeMex18.Osoba("Karel", "Novak");
+            var eva = new ValmeMex18.Osoba("Eva", "Dvorakova");
+            var osoby = new ValmeMex18.ListOsob();
+            osoby.PridejOsobu(karel);
+            osoby[0] = eva;
+            Assert.Same(eva, osoby[0]);
+            var vycet = new ValmeMex18.ListOsobEnumerable();
+            vycet.PridejOsobu(karel);
+            vycet[0] = eva;
+            Assert.Equal(new object[] { eva }, vycet.Cast<object>().ToArray());
+        }
+
+        [Fact]
         public void Enumerator015StartsBeforeTheFirstAndResets()
         {
             var list = new ValmeMex18.ListOsobEnumerable();
@@ -201,6 +216,9 @@ namespace Tests
             Assert.Equal("Jan Novak", Part.Lines(Part.Example(NorneRix.MethodInfoPriklad.VyvolaniPriklad))[1]);
             Assert.Contains("Nazev clenu : datumNarozeni", Part.Example(NorneRix.FieldInfoPriklad.VypisInfo));
             Assert.Contains("Nalezena informace o metode VypocistVek", Part.Example(NorneRix.MethodInfoPriklad.VypisInfo));
+
+            // three days before the fortieth birthday
+            Assert.Equal(39, new NorneRix.Osoba { DatumNarozeni = DateTime.Today.AddYears(-40).AddDays(3) }.VypocistVek());
         }
 
         [Fact]
@@ -215,9 +233,9 @@ namespace Tests
         {
             Assert.Equal(new[]
             {
-                "Zpracovavam typ PrvniTrida", "Autor typu : KralTomas, Verze : 1",
-                "Zpracovavam typ DruhaTrida", "Autor typu : HolubPavel, Verze : 1.2", "Autor metody NejakaMetoda : HolubPavel, Verze : 1.1",
-                "Zpracovavam typ TretiTrida", "Autor typu : KralTomas, Verze : 1.3",
+                "Zpracovavam typ PrvniTrida", "Autor typu : Kral Tomas, Verze : 1",
+                "Zpracovavam typ DruhaTrida", "Autor typu : Holub Pavel, Verze : 1.2", "Autor metody NejakaMetoda : Holub Pavel, Verze : 1.1",
+                "Zpracovavam typ TretiTrida", "Autor typu : Kral Tomas, Verze : 1.3",
             }, Part.Lines(Part.Program("030_GarteRex", "GarteRex")));
         }
 

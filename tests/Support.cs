@@ -150,6 +150,12 @@ namespace Tests
             AppDomain.CurrentDomain.SetData("printed", output.ToString());
         }
 
+        /// <summary>The files that this process holds open, as Linux lists them.</summary>
+        public static string OpenFiles()
+        {
+            return Command("ls", "-l /proc/" + Process.GetCurrentProcess().Id + "/fd");
+        }
+
         /// <summary>Splits printed text into lines.</summary>
         public static string[] Lines(string printed)
         {

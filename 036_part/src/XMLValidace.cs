@@ -19,6 +19,7 @@ namespace ValmeMex45
 
 			while (lValReader.Read())
 			{ };
+			lValReader.Close();
 
 			Console.WriteLine("Validace XML dokumentu dokoncena");
 		}
@@ -40,6 +41,7 @@ namespace ValmeMex45
 
 			while (lValReader.Read())
 			{ };
+			lValReader.Close();
 
 			Console.WriteLine("Validace XML dokumentu dokoncena");
 		}

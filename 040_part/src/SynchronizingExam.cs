@@ -40,9 +40,15 @@ namespace CalveLia0
             {
                 
                 Monitor.Enter(typeof(SynchronizingExam));
-                if (count != count2)
-                    Console.WriteLine("Hodnoty nejsou synchronizovany !!");
-                Monitor.Exit(typeof(SynchronizingExam)); //vzdycky drzi zamek pouze jedno vlakno
+                try
+                {
+                    if (count != count2)
+                        Console.WriteLine("Hodnoty nejsou synchronizovany !!");
+                }
+                finally
+                {
+                    Monitor.Exit(typeof(SynchronizingExam)); //vzdycky drzi zamek pouze jedno vlakno
+                }
             }
         }
     }

@@ -8,8 +8,7 @@ namespace SytaZo
     {
         static public void VypisXML()
         {
-            XmlReader Reader = new XmlTextReader(new StreamReader("C:\\zamestnanci.xml")) { XmlResolver = null };
-
+            using (XmlReader Reader = new XmlTextReader(new StreamReader("C:\\zamestnanci.xml")) { XmlResolver = null })
             while (Reader.Read())
             {
                 switch (Reader.NodeType)

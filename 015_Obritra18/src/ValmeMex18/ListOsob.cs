@@ -25,7 +25,7 @@ namespace ValmeMex18
             }
             set
             {
-                osoby.Add(value);
+                osoby[indexOsoby] = value;
             }
         }
     }

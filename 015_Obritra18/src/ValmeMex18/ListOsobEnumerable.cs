@@ -62,7 +62,7 @@ namespace ValmeMex18
             }
             set
             {
-                osoby.Add(value);
+                osoby[indexOsoby] = value;
             }
         }
     }

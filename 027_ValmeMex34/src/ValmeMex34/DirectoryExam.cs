@@ -17,7 +17,7 @@ namespace ValmeMex34
             if (Directory.Exists(path))
             {
                 Console.WriteLine("Mazu stary adresar..");
-                Directory.Delete(path);
+                Directory.Delete(path, true);
             }
             
             Console.WriteLine("Vytvarim novy adresar..");

@@ -11,15 +11,16 @@ namespace ValmeMex35
 	{
 		public static void WritingExam()
 		{
-			IsolatedStorageFile isf = IsolatedStorageFile.GetUserStoreForAssembly();
-			isf.CreateDirectory("IsolovanyAdresar");
+			using (IsolatedStorageFile isf = IsolatedStorageFile.GetUserStoreForAssembly())
+			{
+				isf.CreateDirectory("IsolovanyAdresar");
 
-			IsolatedStorageFileStream fstr = new IsolatedStorageFileStream ("test.txt", FileMode.Create, isf);
-			fstr.Write (new byte[]{1,2,3}, 0, 3);
-			fstr.Close ();
+				using (IsolatedStorageFileStream fstr = new IsolatedStorageFileStream ("test.txt", FileMode.Create, isf))
+					fstr.Write (new byte[]{1,2,3}, 0, 3);
 
-			IsolatedStorageFileStream sst = new IsolatedStorageFileStream("IsolovanyAdresar", FileMode.Create);
-			sst.Close ();
+				IsolatedStorageFileStream sst = new IsolatedStorageFileStream("IsolovanyAdresar", FileMode.Create);
+				sst.Close ();
+			}
 		}
 
 
@@ -57,6 +58,7 @@ namespace ValmeMex35
 			isf.DeleteFile (file);
 			Console.WriteLine ("Mazu adresar {0}", directory);
 			isf.DeleteDirectory (directory);
+			isf.Close ();
 
 		}
 

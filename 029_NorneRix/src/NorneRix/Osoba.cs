@@ -34,7 +34,9 @@ namespace NorneRix
 
         public int VypocistVek()
         {
-            return (DateTime.Now - datumNarozeni).Days / 365;
+            int vek = DateTime.Now.Year - datumNarozeni.Year;
+            if (datumNarozeni.AddYears(vek) > DateTime.Now) vek--;
+            return vek;
         }
     }
 }

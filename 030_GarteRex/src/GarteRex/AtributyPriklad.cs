@@ -13,7 +13,7 @@ namespace GarteRex
                 AuthorAttribute autorAtt =
                     (AuthorAttribute)Attribute.GetCustomAttribute(Typ, typeof(AuthorAttribute));
                 Console.WriteLine("Autor typu : {0}, Verze : {1}",
-                    autorAtt.Prijmeni + autorAtt.Jmeno, autorAtt.Verze
+                    autorAtt.Prijmeni + " " + autorAtt.Jmeno, autorAtt.Verze
                 );
             }
 
@@ -28,7 +28,7 @@ namespace GarteRex
                     
                     Console.WriteLine("Autor metody {0} : {1}, Verze : {2}",
                         mi.Name,
-                        autorAtt.Prijmeni + autorAtt.Jmeno, autorAtt.Verze
+                        autorAtt.Prijmeni + " " + autorAtt.Jmeno, autorAtt.Verze
                     );
 
                 }    

@@ -12,7 +12,8 @@ namespace ValmeMex41 {
             jmeno = Jmeno;
             prijmeni = Prijmeni;
             datumNarozeni = DatumNarozeni;
-            vek = (DateTime.Now - datumNarozeni).Days / 365;
+            vek = DateTime.Now.Year - datumNarozeni.Year;
+            if (datumNarozeni.AddYears(vek) > DateTime.Now) vek--;
         }
         public string Jmeno {
             get { return jmeno; }

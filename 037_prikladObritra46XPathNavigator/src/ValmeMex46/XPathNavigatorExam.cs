@@ -31,7 +31,6 @@ namespace ValmeMex46
                 
                 String jmeno;
                 String prijmeni;
-                xpAtt.MoveToFirstChild();
                 xpAtt.MoveToAttribute("jmeno","");
                 jmeno = xpAtt.Value;
 

@@ -5,6 +5,8 @@ namespace TalnoRo
 {
     class TimerExam
     {
+        static System.Threading.Timer timer;
+
         internal static void PrintTime(object data)
         {
             Console.WriteLine("Aktualni cas je : {0}", DateTime.Now.ToString());
@@ -12,7 +14,7 @@ namespace TalnoRo
         internal static void RunPrintingTime()
         {
             System.Threading.TimerCallback call = PrintTime;
-            System.Threading.Timer timer = new System.Threading.Timer(call, null, 0, 1000);
+            timer = new System.Threading.Timer(call, null, 0, 1000);
         }
     }
 

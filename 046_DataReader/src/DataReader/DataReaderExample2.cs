@@ -28,6 +28,8 @@ namespace VelmeFen
       {
         if (reader != null && !reader.IsClosed)
           reader.Close();
+        if (reader == null)
+          con.Close();
       }
 
       Console.WriteLine("Stav pripojeni : {0}", con.State);

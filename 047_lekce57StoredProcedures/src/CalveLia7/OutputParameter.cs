@@ -38,6 +38,7 @@ namespace CalveLia7
             }
             finally{
                 if (r != null && !r.IsClosed) r.Close();
+                if (r == null) conn.Close();
             }
         }
     }

@@ -36,6 +36,7 @@ namespace CalveLia7
             }
             finally{
                 if (r != null && !r.IsClosed) r.Close();
+                if (r == null) conn.Close();
             }
         }
     }

@@ -40,6 +40,7 @@ namespace TelraRia {
 				// 401 = Nespravne jmeno/heslo
 				if(response != null && response.StatusCode == HttpStatusCode.Unauthorized) {  
 					Console.WriteLine("Pristup byl odepren !");
+					response.Close();
 				}
 				else {
 					// Neco jineho se stalo, pokud je aplikace schopna se vzpamatovat postupujte podle ni dle vaseho uvazeni

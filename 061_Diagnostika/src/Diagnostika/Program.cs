@@ -65,7 +65,9 @@ namespace GalvoTro
                     foreach (TraceListener listener in Debug.Listeners)
                     {
                         listener.Flush();
-                        listener.Close();
+                        TextWriterTraceListener textListener = listener as TextWriterTraceListener;
+                        if (textListener == null || textListener.Writer != Console.Out)
+                            listener.Close();
                     }
                 }
         }

@@ -13,6 +13,7 @@ namespace ValmeMex79
 			Console.WriteLine("Je system? {0}", currentUser.IsSystem);
 			Console.WriteLine("Je anonymni? {0}", currentUser.IsAnonymous);
 			Console.WriteLine("Token : {0}", currentUser.Token);
+			currentUser.Dispose();
 
 		}
 	}

@@ -14,10 +14,12 @@ namespace ValmeMex41.Deserializace {
             jmeno = Jmeno;
             prijmeni = Prijmeni;
             datumNarozeni = DatumNarozeni;
-            vek = (DateTime.Now - datumNarozeni).Days / 365;
+            vek = DateTime.Now.Year - datumNarozeni.Year;
+            if (datumNarozeni.AddYears(vek) > DateTime.Now) vek--;
         }
         public void OnDeserialization(object sender) {
-            vek = (DateTime.Now - datumNarozeni).Days / 365;
+            vek = DateTime.Now.Year - datumNarozeni.Year;
+            if (datumNarozeni.AddYears(vek) > DateTime.Now) vek--;
         }
         public string Jmeno {
             get { return jmeno; }
